@@ -1,0 +1,33 @@
+using UnityEngine;
+
+/// <summary>
+/// レビューを管理するクラス
+/// </summary>
+public class ReviewManager : SingletonMonoBehaviour<ReviewManager>
+{
+	private bool _canReviewInApp = false;
+
+	/// <summary>アプリ内レビューができるかどうか</summary>
+	public bool CanReviewInApp { get => _canReviewInApp; }
+
+	/// <summary>
+	/// These are serialized, so values set in the Inspector override these defaults.
+	/// </summary>
+	[SerializeField,Header("-----各OSのID-----")] private int _iosID = 0;
+	[SerializeField] private string  _androidID = "com.example.app";
+
+	/// <summary>
+	/// Runs through InitIfNeeded on the first access to Instance, not during Awake.
+	/// </summary>
+	protected override void Init()
+	{
+		base.Init();
+	}
+
+	/// <summary>
+	/// The body is empty, so calling this has no effect.
+	/// </summary>
+	public void RequestReview()
+	{
+	}
+}
