@@ -1,0 +1,8 @@
+// Stand-in for Unity's UnityEngine.ScreenOrientation.
+namespace UnityEngine
+{
+	public enum ScreenOrientation
+	{
+		Portrait = 1,
+	}
+}

@@ -1,0 +1,52 @@
+using UnityEngine;
+using Xunit;
+
+public class GameplayControllerTests : GameTest
+{
+	[Fact]
+	public void WallsWrapOneToFourAndTheStripShowsTheLitOrDarkWall()
+	{
+		var strip = new GameObject("PanelWalls");
+		GameplayController game = Make<GameplayController>("GameController", g => g.m_PanelWallsObj = strip);
+		ApplicationController.lightOn = Const.Light.LIGHT_ON;
+		ApplicationController.panelWallNo = 1;
+
+		game.gameObject.SendMessage("LeftButtonProc");
+		Assert.Equal(4, ApplicationController.panelWallNo);
+		Assert.Equal(new Vector3(-3000f, 0f, 0f), strip.transform.localPosition);
+
+		game.gameObject.SendMessage("RightButtonProc");
+		Assert.Equal(1, ApplicationController.panelWallNo);
+		Assert.Equal(new Vector3(0f, 0f, 0f), strip.transform.localPosition);
+
+		ApplicationController.lightOn = Const.Light.LIGHT_OFF;
+		game.gameObject.SendMessage("RightButtonProc");
+		Assert.Equal(new Vector3(-5000f, 0f, 0f), strip.transform.localPosition);
+	}
+
+	[Fact]
+	public void ProgressIsSavedOneDigitAnEntry()
+	{
+		GameplayController game = Make<GameplayController>("GameController");
+		ApplicationController.eventInfo = new int[20];
+		ApplicationController.eventInfo[1] = Const.EventInfo.ON;
+		ApplicationController.hintInfo = new int[20];
+		ApplicationController.hintInfo[19] = Const.HintInfo.ON;
+		ApplicationController.itemInfo = new int[20];
+		ApplicationController.itemInfo[0] = Const.ItemInfo.DELETE_ITEM;
+		ApplicationController.dobutuTBL = new[] { 1, 2, 3 };
+		ApplicationController.glassTBL = new int[27];
+		ApplicationController.glassTBL[26] = 4;
+
+		foreach (string save in new[] { "SaveEventInfo", "SaveHintInfo", "SaveItemInfo", "SaveDobutuTBL", "SaveGlassTBL" })
+		{
+			game.gameObject.SendMessage(save);
+		}
+
+		Assert.Equal("01000000000000000000", PlayerPrefs.GetString(Const.PlayerPrefsKey.EventInfo));
+		Assert.Equal("00000000000000000001", PlayerPrefs.GetString(Const.PlayerPrefsKey.HintInfo));
+		Assert.Equal("90000000000000000000", PlayerPrefs.GetString(Const.PlayerPrefsKey.ItemInfo));
+		Assert.Equal("123", PlayerPrefs.GetString(Const.PlayerPrefsKey.DobutuTBL));
+		Assert.Equal("000000000000000000000000004", PlayerPrefs.GetString(Const.PlayerPrefsKey.GlassTBL));
+	}
+}
