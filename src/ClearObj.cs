@@ -10,6 +10,14 @@ public class ClearObj : MonoBehaviour
 
     void OnEnable()
     {
+		SetLocalize();
+    }
+
+	/// <summary>
+	/// Also sent by the language board to every object tagged TitleLocalize.
+	/// </summary>
+	void SetLocalize()
+	{
 		if (ApplicationController.language == Const.Language.ARABIC) 
 		{
 			m_TextObj.SetActive (false);
@@ -20,5 +28,5 @@ public class ClearObj : MonoBehaviour
 			m_TextObj.SetActive (true);
 			m_ARTextObj.SetActive (false);
 		}
-    }
+	}
 }

@@ -25,9 +25,13 @@ public class ReviewManager : SingletonMonoBehaviour<ReviewManager>
 	}
 
 	/// <summary>
-	/// The body is empty, so calling this has no effect.
+	/// Where the in-app review is not available, the store page opens instead.
 	/// </summary>
 	public void RequestReview()
 	{
+		if (!CanReviewInApp)
+		{
+			Application.OpenURL("https://play.google.com/store/apps/details?id=" + _androidID);
+		}
 	}
 }

@@ -35,7 +35,12 @@ namespace UnityEngine
 		/// </summary>
 		public T AddComponent<T>() where T : Component, new()
 		{
-			var component = new T();
+			return (T)AddComponent(typeof(T));
+		}
+
+		public Component AddComponent(Type type)
+		{
+			var component = (Component)Activator.CreateInstance(type);
 			Attach(component);
 			PlayerLoop.Sync(this);
 			return component;

@@ -80,6 +80,14 @@ namespace UnityEngine
 			s_Time = 0f;
 		}
 
+		/// <summary>
+		/// The objects without a parent, as Unity's Scene.GetRootGameObjects gives them.
+		/// </summary>
+		public static GameObject[] GetRootGameObjects()
+		{
+			return s_Roots.ToArray();
+		}
+
 		internal static IEnumerable<GameObject> ActiveObjects()
 		{
 			var found = new List<GameObject>();
