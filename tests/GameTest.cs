@@ -29,10 +29,16 @@ public abstract class GameTest : IDisposable
 
 	protected string Output => m_Output.ToString();
 
+	/// <summary>
+	/// A script's exception or a message without a receiver fails the test, though the player goes
+	/// on past them as Unity does.
+	/// </summary>
 	public void Dispose()
 	{
 		Console.SetOut(m_Console);
 		File.Delete(m_Prefs);
+		Assert.DoesNotContain("[Exception]", Output);
+		Assert.DoesNotContain("[Error]", Output);
 	}
 
 	/// <summary>
@@ -59,9 +65,45 @@ public abstract class GameTest : IDisposable
 
 	protected static void Frames(float seconds)
 	{
-		for (float time = 0f; time < seconds; time += 0.02f)
+		TapLoop.Frames(seconds);
+	}
+
+	/// <summary>
+	/// Loads the example's scene and runs its first second, as the example program does.
+	/// </summary>
+	protected static void StartGame()
+	{
+		SceneBuilder.Build();
+		Frames(1f);
+	}
+
+	/// <summary>
+	/// Lines as the example program takes them on its standard input.
+	/// </summary>
+	protected static void Play(params string[] lines)
+	{
+		foreach (string line in lines)
 		{
-			PlayerLoop.RunFrame(0.02f);
+			TapLoop.Run(line);
 		}
+	}
+
+	/// <summary>
+	/// An object by its path from the scene's root, active or not; null where there is none.
+	/// </summary>
+	protected static GameObject Find(string path)
+	{
+		return GameObject.Find("Scene").transform.FindChild(path)?.gameObject;
+	}
+
+	/// <summary>
+	/// Whether an object is active in the hierarchy, by a path as the tap loop takes it.
+	/// </summary>
+	protected static bool Shown(string path)
+	{
+		string[] parts = path.Split('/', 2);
+		GameObject found = GameObject.Find(parts[0]);
+		found = parts.Length > 1 ? found?.transform.FindChild(parts[1])?.gameObject : found;
+		return found != null && found.activeInHierarchy;
 	}
 }

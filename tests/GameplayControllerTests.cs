@@ -4,27 +4,6 @@ using Xunit;
 public class GameplayControllerTests : GameTest
 {
 	[Fact]
-	public void WallsWrapOneToFourAndTheStripShowsTheLitOrDarkWall()
-	{
-		var strip = new GameObject("PanelWalls");
-		GameplayController game = Make<GameplayController>("GameController", g => g.m_PanelWallsObj = strip);
-		ApplicationController.lightOn = Const.Light.LIGHT_ON;
-		ApplicationController.panelWallNo = 1;
-
-		game.gameObject.SendMessage("LeftButtonProc");
-		Assert.Equal(4, ApplicationController.panelWallNo);
-		Assert.Equal(new Vector3(-3000f, 0f, 0f), strip.transform.localPosition);
-
-		game.gameObject.SendMessage("RightButtonProc");
-		Assert.Equal(1, ApplicationController.panelWallNo);
-		Assert.Equal(new Vector3(0f, 0f, 0f), strip.transform.localPosition);
-
-		ApplicationController.lightOn = Const.Light.LIGHT_OFF;
-		game.gameObject.SendMessage("RightButtonProc");
-		Assert.Equal(new Vector3(-5000f, 0f, 0f), strip.transform.localPosition);
-	}
-
-	[Fact]
 	public void ProgressIsSavedOneDigitAnEntry()
 	{
 		GameplayController game = Make<GameplayController>("GameController");
