@@ -21,6 +21,8 @@ public static class SceneBuilder
 		s_Prefabs = Obj(root, "Prefabs").transform;
 		s_Prefabs.gameObject.SetActive(false);
 
+		// The title, the room and the clear screen wait hidden: DispTitle shows the title once the
+		// saved language is loaded, so its labels wake in that language.
 		GameObject title = BuildTitle(root);
 		title.SetActive(false);
 		GameObject room = Obj(root, "GamePlay");
