@@ -5,12 +5,12 @@ namespace DG.Tweening
 {
 	public class Sequence : Tween
 	{
-		readonly List<Tween> m_Tweens = new List<Tween>();
+		readonly List<Tweener> m_Tweens = new List<Tweener>();
 		int m_Index;
 		bool m_Paused;
 		bool m_Restarted;
 
-		public Sequence Append(Tween tween)
+		public Sequence Append(Tweener tween)
 		{
 			DOTween.s_Tweens.Remove(tween);
 			m_Tweens.Add(tween);
@@ -27,7 +27,7 @@ namespace DG.Tweening
 			m_Paused = false;
 			m_Restarted = true;
 			m_Index = 0;
-			foreach (Tween tween in m_Tweens)
+			foreach (Tweener tween in m_Tweens)
 			{
 				tween.Rewind();
 			}
@@ -39,7 +39,7 @@ namespace DG.Tweening
 			{
 				return false;
 			}
-			Tween current = m_Tweens[m_Index];
+			Tweener current = m_Tweens[m_Index];
 			m_Restarted = false;
 			bool done = current.Step(deltaTime);
 			m_Killed |= current.m_Killed;
@@ -54,11 +54,6 @@ namespace DG.Tweening
 			}
 			Complete();
 			return true;
-		}
-
-		internal override void Rewind()
-		{
-			Restart();
 		}
 	}
 }

@@ -20,8 +20,6 @@ namespace DG.Tweening
 		/// </summary>
 		internal abstract bool Step(float deltaTime);
 
-		internal abstract void Rewind();
-
 		internal void Complete()
 		{
 			try

@@ -59,7 +59,7 @@ namespace DG.Tweening
 			return true;
 		}
 
-		internal override void Rewind()
+		internal void Rewind()
 		{
 			m_Time = 0f;
 			m_Started = false;

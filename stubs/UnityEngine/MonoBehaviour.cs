@@ -14,7 +14,7 @@ namespace UnityEngine
 		public void StartCoroutine(string methodName)
 		{
 			var routine = (IEnumerator)PlayerLoop.FindMethod(GetType(), methodName, 0).Invoke(this, null);
-			PlayerLoop.StartCoroutine(this, routine);
+			PlayerLoop.Resume(this, routine);
 		}
 	}
 }

@@ -50,7 +50,7 @@ namespace UnityEngine
 			{
 				if (coroutine.resumeAt <= s_Time && s_Coroutines.Remove(coroutine))
 				{
-					Step(coroutine.owner, coroutine.routine);
+					Resume(coroutine.owner, coroutine.routine);
 				}
 			}
 			DG.Tweening.DOTween.Step(deltaTime);
@@ -192,12 +192,10 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void StartCoroutine(MonoBehaviour owner, IEnumerator routine)
-		{
-			Step(owner, routine);
-		}
-
-		static void Step(MonoBehaviour owner, IEnumerator routine)
+		/// <summary>
+		/// Runs a coroutine, new or waiting, up to its next yield.
+		/// </summary>
+		internal static void Resume(MonoBehaviour owner, IEnumerator routine)
 		{
 			try
 			{
