@@ -81,6 +81,8 @@ public class ClearButtonObj : MonoBehaviour
 		}
 
 		m_OnButton = true;
+		// The store page is opened here, so the pending review request is cancelled.
+		StopCoroutine ("CoDispReview");
 
 		GameObject audioMixerControllerObj = GameObject.FindWithTag ("AudioMixerController");
 		audioMixerControllerObj.SendMessage ("PlaySystemButtonTapSound");

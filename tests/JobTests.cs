@@ -319,13 +319,14 @@ public class JobTests : GameTest
 		Play(NewGame, "tap Screen300(Clone)/Button380 OnBackButton", "tap Screen380(Clone)/Button381 OnBackButton", "wait 3.1");
 		Assert.Contains("[URL] https://play.google.com/store/apps/details?id=com.example.app", Output);
 
-		Play("tap GameClear OnReviewButton");
-		Assert.Equal(3, Output.Split("[URL] https://play.google.com/store/apps/details?id=").Length);
-
 		Play("tap GameClear OnGoTitleButton");
 		Assert.Contains("[Adfurikun] interstitial video plays", Output);
 		Assert.True(Shown("Title"));
 		Assert.False(Shown("GameClear") || Shown("GamePlay"));
+
+		Play("tap LoadGameButton OnLoadGameButton", "tap Screen300(Clone)/Button380 OnBackButton", "tap Screen380(Clone)/Button381 OnBackButton", "tap GameClear OnReviewButton", "wait 4");
+		Assert.Equal(3, Output.Split("[URL] https://play.google.com/store/apps/details?id=").Length);
+		Assert.EndsWith("[URL] https://play.google.com/store/apps/details?id=com.milavo.escapegame.room1" + Environment.NewLine, Output);
 	}
 
 	[Fact]

@@ -1,5 +1,6 @@
 // Stand-in for Unity's UnityEngine.MonoBehaviour: the player loop calls its Awake, OnEnable, Start,
-// Update, OnDisable and OnDestroy; coroutines run in game time and end with their object.
+// Update, OnDisable and OnDestroy; coroutines run in game time and end with their object, or when
+// stopped by the method name they were started under.
 using System;
 using System.Collections;
 
@@ -14,7 +15,12 @@ namespace UnityEngine
 		public void StartCoroutine(string methodName)
 		{
 			var routine = (IEnumerator)PlayerLoop.FindMethod(GetType(), methodName, 0).Invoke(this, null);
-			PlayerLoop.Resume(this, routine);
+			PlayerLoop.Resume(this, methodName, routine);
+		}
+
+		public void StopCoroutine(string methodName)
+		{
+			PlayerLoop.s_Coroutines.RemoveAll(coroutine => coroutine.owner == this && coroutine.name == methodName);
 		}
 	}
 }

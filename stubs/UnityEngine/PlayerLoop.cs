@@ -12,7 +12,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> s_Roots = new List<GameObject>();
 		internal static readonly List<GameObject> s_PendingDestroy = new List<GameObject>();
 		static readonly List<MonoBehaviour> s_PendingStart = new List<MonoBehaviour>();
-		static readonly List<(MonoBehaviour owner, IEnumerator routine, float resumeAt)> s_Coroutines = new List<(MonoBehaviour, IEnumerator, float)>();
+		internal static readonly List<(MonoBehaviour owner, string name, IEnumerator routine, float resumeAt)> s_Coroutines = new List<(MonoBehaviour, string, IEnumerator, float)>();
 		static readonly Dictionary<(Type, string, int), MethodInfo> s_Methods = new Dictionary<(Type, string, int), MethodInfo>();
 		static float s_Time;
 
@@ -50,7 +50,7 @@ namespace UnityEngine
 			{
 				if (coroutine.resumeAt <= s_Time && s_Coroutines.Remove(coroutine))
 				{
-					Resume(coroutine.owner, coroutine.routine);
+					Resume(coroutine.owner, coroutine.name, coroutine.routine);
 				}
 			}
 			DG.Tweening.DOTween.Step(deltaTime);
@@ -195,14 +195,14 @@ namespace UnityEngine
 		/// <summary>
 		/// Runs a coroutine, new or waiting, up to its next yield.
 		/// </summary>
-		internal static void Resume(MonoBehaviour owner, IEnumerator routine)
+		internal static void Resume(MonoBehaviour owner, string name, IEnumerator routine)
 		{
 			try
 			{
 				if (routine.MoveNext())
 				{
 					float wait = routine.Current is WaitForSeconds seconds ? seconds.m_Seconds : 0f;
-					s_Coroutines.Add((owner, routine, s_Time + wait));
+					s_Coroutines.Add((owner, name, routine, s_Time + wait));
 				}
 			}
 			catch (Exception exception)
