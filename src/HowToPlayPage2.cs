@@ -60,6 +60,11 @@ public class HowToPlayPage2 : HowToPlayPage {
     sequence.Restart();
   }
 
+  // The sequence restarts itself forever, so it is killed with the page.
+  void OnDestroy(){
+    sequence.Kill();
+  }
+
 
   //アニメーションを再生前の状態に初期化する
   void AnimationInitProc(){

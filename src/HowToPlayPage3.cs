@@ -52,6 +52,12 @@ public class HowToPlayPage3 : HowToPlayPage
         sequence.Restart();
     }
 
+    // The sequence restarts itself forever, so it is killed with the page.
+    void OnDestroy()
+    {
+        sequence.Kill();
+    }
+
     private void AnimationInitProc()
     {
         m_TapImageObj.transform.localPosition = new Vector3(0f, -70.0f, 0f);

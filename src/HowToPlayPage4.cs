@@ -64,6 +64,12 @@ public class HowToPlayPage4 : HowToPlayPage
         sequence.Restart();
     }
 
+    // The sequence restarts itself forever, so it is killed with the page.
+    void OnDestroy()
+    {
+        sequence.Kill();
+    }
+
     private void AnimationInitProc()
     {
         // This start position must match the target of the fourth step, or the finger would jump
