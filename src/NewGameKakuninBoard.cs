@@ -28,7 +28,7 @@ public class NewGameKakuninBoard : MonoBehaviour
 		
 		// For Arabic, image text replaces both text objects, so exactly one of each pair is
 		// active.
-		if(ApplicationController.language == (int)Const.Language.ARABIC)
+		if(ApplicationController.language == Const.Language.ARABIC)
 		{
 			m_Text1Obj.SetActive (false);
 			m_Text2Obj.SetActive (false);

@@ -44,9 +44,9 @@ public class PanelWall1 : MonoBehaviour
 			case 110:
 				// This marks the hint as reached and saves it only once, the first time screen 110
 				// opens.
-				if(ApplicationController.hintInfo[Const.Hint.SHIKAKE4] == (int)Const.HintInfo.OFF)
+				if(ApplicationController.hintInfo[Const.Hint.SHIKAKE4] == Const.HintInfo.OFF)
 				{
-					ApplicationController.hintInfo[Const.Hint.SHIKAKE4] = (int)Const.HintInfo.ON;
+					ApplicationController.hintInfo[Const.Hint.SHIKAKE4] = Const.HintInfo.ON;
 					GameObject.FindWithTag("GameController").SendMessage("SaveHintInfo");
 				}
 				

@@ -55,9 +55,9 @@ public class PanelWall2 : MonoBehaviour
 				
 				// Same as wall 1: the hint flag goes from OFF to ON once, and SaveHintInfo runs
 				// only on that change.
-				if(ApplicationController.hintInfo[Const.Hint.HIKIDASHI1] == (int)Const.HintInfo.OFF)
+				if(ApplicationController.hintInfo[Const.Hint.HIKIDASHI1] == Const.HintInfo.OFF)
 				{
-					ApplicationController.hintInfo[Const.Hint.HIKIDASHI1] = (int)Const.HintInfo.ON;
+					ApplicationController.hintInfo[Const.Hint.HIKIDASHI1] = Const.HintInfo.ON;
 					GameObject.FindWithTag("GameController").SendMessage("SaveHintInfo");
 				}
 				break;
@@ -70,7 +70,7 @@ public class PanelWall2 : MonoBehaviour
 				// The hint number stays 430 even after the event has sent the screen to 431, where
 				// the 431 button itself would clear it.
 				ApplicationController.hintScreenNo = 430;
-				if(ApplicationController.eventInfo[Const.Event.SEIZABAN] == (int)Const.EventInfo.OFF)
+				if(ApplicationController.eventInfo[Const.Event.SEIZABAN] == Const.EventInfo.OFF)
 				{
 					GameObject myPrefab430 = Instantiate(m_Screen430Prefab) as GameObject;
 					myPrefab430.transform.SetParent(m_PanelWall2CanvasParent, false);
@@ -94,7 +94,7 @@ public class PanelWall2 : MonoBehaviour
 				ApplicationController.hintScreenNo = 440;
 				// Once the drawer event is done, 440 opens screen 450, and 441 and 442 likewise
 				// open 460 and 470, with the hint number still set.
-				if(ApplicationController.eventInfo[Const.Event.HIKIDASHI1] == (int)Const.EventInfo.OFF)
+				if(ApplicationController.eventInfo[Const.Event.HIKIDASHI1] == Const.EventInfo.OFF)
 				{
 					GameObject myPrefab440 = Instantiate(m_Screen440Prefab) as GameObject;
 					myPrefab440.transform.SetParent(m_PanelWall2CanvasParent, false);
@@ -109,7 +109,7 @@ public class PanelWall2 : MonoBehaviour
 				break;
 			case 441:
 				ApplicationController.hintScreenNo = 441;
-				if(ApplicationController.eventInfo[Const.Event.HIKIDASHI2] == (int)Const.EventInfo.OFF)
+				if(ApplicationController.eventInfo[Const.Event.HIKIDASHI2] == Const.EventInfo.OFF)
 				{
 					GameObject myPrefab441 = Instantiate(m_Screen441Prefab) as GameObject;
 					myPrefab441.transform.SetParent(m_PanelWall2CanvasParent, false);
@@ -124,7 +124,7 @@ public class PanelWall2 : MonoBehaviour
 				break;
 			case 442:
 				ApplicationController.hintScreenNo = 442;
-				if(ApplicationController.eventInfo[Const.Event.HIKIDASHI3] == (int)Const.EventInfo.OFF)
+				if(ApplicationController.eventInfo[Const.Event.HIKIDASHI3] == Const.EventInfo.OFF)
 				{
 					GameObject myPrefab442 = Instantiate(m_Screen442Prefab) as GameObject;
 					myPrefab442.transform.SetParent(m_PanelWall2CanvasParent, false);

@@ -65,7 +65,7 @@ public class PanelWall3 : MonoBehaviour
 			case 330:
 				// While the LOOSE event is OFF this shows 330 with hint number 330; after it, 350
 				// is shown and the hint number stays 0.
-				if(ApplicationController.eventInfo[Const.Event.LOOSE] == (int)Const.EventInfo.OFF)
+				if(ApplicationController.eventInfo[Const.Event.LOOSE] == Const.EventInfo.OFF)
 				{
 					ApplicationController.hintScreenNo = 330;
 					GameObject myPrefab330 = Instantiate(m_Screen330Prefab) as GameObject;
