@@ -23,7 +23,7 @@ public class AnswerBoard : MonoBehaviour
 
 	void Start()
 	{
-		GameObject answerObj = Instantiate(m_AnswerPrefab[ApplicationController.hintNo]) as GameObject;
+		GameObject answerObj = Instantiate(m_AnswerPrefab[ApplicationController.hintNo]);
 		answerObj.transform.SetParent(this.gameObject.transform, false);
 		answerObj.transform.localPosition = new Vector3(0, 50, 0);
 	}

@@ -40,7 +40,7 @@ public class HintBoard : MonoBehaviour {
     Analytics.CustomEvent(EVENT_NAME, param);
 
     //ヒントの表示
-    GameObject hintObj = (GameObject)Instantiate(m_HintPrefab[m_HintNo]);
+    GameObject hintObj = Instantiate(m_HintPrefab[m_HintNo]);
     // Passing false keeps the prefab's local layout instead of its world position.
     hintObj.transform.SetParent(this.gameObject.transform, false);
     hintObj.transform.localPosition = new Vector3(0, 50, 0);

@@ -37,7 +37,7 @@ public class PanelWall1 : MonoBehaviour
 		switch(_buttonNo)
 		{
 			case 100:
-				GameObject myPrefab100 = Instantiate(m_Screen100Prefab) as GameObject;
+				GameObject myPrefab100 = Instantiate(m_Screen100Prefab);
 				myPrefab100.transform.SetParent(m_PanelWall1CanvasParent, false);
 				myPrefab100.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
@@ -50,32 +50,32 @@ public class PanelWall1 : MonoBehaviour
 					GameObject.FindWithTag("GameController").SendMessage("SaveHintInfo");
 				}
 				
-				GameObject myPrefab110 = Instantiate(m_Screen110Prefab) as GameObject;
+				GameObject myPrefab110 = Instantiate(m_Screen110Prefab);
 				myPrefab110.transform.SetParent(m_PanelWall1CanvasParent, false);
 				myPrefab110.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 120:
-				GameObject myPrefab120 = Instantiate(m_Screen120Prefab) as GameObject;
+				GameObject myPrefab120 = Instantiate(m_Screen120Prefab);
 				myPrefab120.transform.SetParent(m_PanelWall1CanvasParent, false);
 				myPrefab120.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 140:
-				GameObject myPrefab140 = Instantiate(m_Screen140Prefab) as GameObject;
+				GameObject myPrefab140 = Instantiate(m_Screen140Prefab);
 				myPrefab140.transform.SetParent(m_PanelWall1CanvasParent, false);
 				myPrefab140.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 150:
-				GameObject myPrefab150 = Instantiate(m_Screen150Prefab) as GameObject;
+				GameObject myPrefab150 = Instantiate(m_Screen150Prefab);
 				myPrefab150.transform.SetParent(m_PanelWall1CanvasParent, false);
 				myPrefab150.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 153:
-				GameObject myPrefab153 = Instantiate(m_Screen153Prefab) as GameObject;
+				GameObject myPrefab153 = Instantiate(m_Screen153Prefab);
 				myPrefab153.transform.SetParent(m_PanelWall1CanvasParent, false);
 				myPrefab153.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 160:
-				GameObject myPrefab160 = Instantiate(m_Screen160Prefab) as GameObject;
+				GameObject myPrefab160 = Instantiate(m_Screen160Prefab);
 				myPrefab160.transform.SetParent(m_PanelWall1CanvasParent, false);
 				myPrefab160.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;

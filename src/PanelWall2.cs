@@ -44,12 +44,12 @@ public class PanelWall2 : MonoBehaviour
 		switch(_buttonNo)
 		{
 			case 400:
-				GameObject myPrefab400 = Instantiate(m_Screen400Prefab) as GameObject;
+				GameObject myPrefab400 = Instantiate(m_Screen400Prefab);
 				myPrefab400.transform.SetParent(m_PanelWall2CanvasParent, false);
 				myPrefab400.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 410:
-				GameObject myPrefab410 = Instantiate(m_Screen410Prefab) as GameObject;
+				GameObject myPrefab410 = Instantiate(m_Screen410Prefab);
 				myPrefab410.transform.SetParent(m_PanelWall2CanvasParent, false);
 				myPrefab410.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				
@@ -62,7 +62,7 @@ public class PanelWall2 : MonoBehaviour
 				}
 				break;
 			case 420:
-				GameObject myPrefab420 = Instantiate(m_Screen420Prefab) as GameObject;
+				GameObject myPrefab420 = Instantiate(m_Screen420Prefab);
 				myPrefab420.transform.SetParent(m_PanelWall2CanvasParent, false);
 				myPrefab420.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
@@ -72,20 +72,20 @@ public class PanelWall2 : MonoBehaviour
 				ApplicationController.hintScreenNo = 430;
 				if(ApplicationController.eventInfo[Const.Event.SEIZABAN] == Const.EventInfo.OFF)
 				{
-					GameObject myPrefab430 = Instantiate(m_Screen430Prefab) as GameObject;
+					GameObject myPrefab430 = Instantiate(m_Screen430Prefab);
 					myPrefab430.transform.SetParent(m_PanelWall2CanvasParent, false);
 					myPrefab430.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				}
 				else
 				{
-					GameObject myPrefab431 = Instantiate(m_Screen431Prefab) as GameObject;
+					GameObject myPrefab431 = Instantiate(m_Screen431Prefab);
 					myPrefab431.transform.SetParent(m_PanelWall2CanvasParent, false);
 					myPrefab431.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				}
 				break;
 			case 431:
 				// Opening 431 directly gives no hint number, unlike reaching it through 430.
-				GameObject myPrefab431B = Instantiate(m_Screen431Prefab) as GameObject;
+				GameObject myPrefab431B = Instantiate(m_Screen431Prefab);
 				myPrefab431B.transform.SetParent(m_PanelWall2CanvasParent, false);
 				myPrefab431B.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				
@@ -96,13 +96,13 @@ public class PanelWall2 : MonoBehaviour
 				// open 460 and 470, with the hint number still set.
 				if(ApplicationController.eventInfo[Const.Event.HIKIDASHI1] == Const.EventInfo.OFF)
 				{
-					GameObject myPrefab440 = Instantiate(m_Screen440Prefab) as GameObject;
+					GameObject myPrefab440 = Instantiate(m_Screen440Prefab);
 					myPrefab440.transform.SetParent(m_PanelWall2CanvasParent, false);
 					myPrefab440.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				}
 				else
 				{
-					GameObject myPrefab450 = Instantiate(m_Screen450Prefab) as GameObject;
+					GameObject myPrefab450 = Instantiate(m_Screen450Prefab);
 					myPrefab450.transform.SetParent(m_PanelWall2CanvasParent, false);
 					myPrefab450.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				}
@@ -111,13 +111,13 @@ public class PanelWall2 : MonoBehaviour
 				ApplicationController.hintScreenNo = 441;
 				if(ApplicationController.eventInfo[Const.Event.HIKIDASHI2] == Const.EventInfo.OFF)
 				{
-					GameObject myPrefab441 = Instantiate(m_Screen441Prefab) as GameObject;
+					GameObject myPrefab441 = Instantiate(m_Screen441Prefab);
 					myPrefab441.transform.SetParent(m_PanelWall2CanvasParent, false);
 					myPrefab441.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				}
 				else
 				{
-					GameObject myPrefab460 = Instantiate(m_Screen460Prefab) as GameObject;
+					GameObject myPrefab460 = Instantiate(m_Screen460Prefab);
 					myPrefab460.transform.SetParent(m_PanelWall2CanvasParent, false);
 					myPrefab460.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				}
@@ -126,59 +126,59 @@ public class PanelWall2 : MonoBehaviour
 				ApplicationController.hintScreenNo = 442;
 				if(ApplicationController.eventInfo[Const.Event.HIKIDASHI3] == Const.EventInfo.OFF)
 				{
-					GameObject myPrefab442 = Instantiate(m_Screen442Prefab) as GameObject;
+					GameObject myPrefab442 = Instantiate(m_Screen442Prefab);
 					myPrefab442.transform.SetParent(m_PanelWall2CanvasParent, false);
 					myPrefab442.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				}
 				else
 				{
-					GameObject myPrefab470 = Instantiate(m_Screen470Prefab) as GameObject;
+					GameObject myPrefab470 = Instantiate(m_Screen470Prefab);
 					myPrefab470.transform.SetParent(m_PanelWall2CanvasParent, false);
 					myPrefab470.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				}
 				break;
 			case 450:
-				GameObject myPrefab450B = Instantiate(m_Screen450Prefab) as GameObject;
+				GameObject myPrefab450B = Instantiate(m_Screen450Prefab);
 				myPrefab450B.transform.SetParent(m_PanelWall2CanvasParent, false);
 				myPrefab450B.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 460:
-				GameObject myPrefab460B = Instantiate(m_Screen460Prefab) as GameObject;
+				GameObject myPrefab460B = Instantiate(m_Screen460Prefab);
 				myPrefab460B.transform.SetParent(m_PanelWall2CanvasParent, false);
 				myPrefab460B.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 461:
 				ApplicationController.hintScreenNo = 461;
 				
-				GameObject myPrefab461 = Instantiate(m_Screen461Prefab) as GameObject;
+				GameObject myPrefab461 = Instantiate(m_Screen461Prefab);
 				myPrefab461.transform.SetParent(m_PanelWall2CanvasParent, false);
 				myPrefab461.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 462:
-				GameObject myPrefab462 = Instantiate(m_Screen462Prefab) as GameObject;
+				GameObject myPrefab462 = Instantiate(m_Screen462Prefab);
 				myPrefab462.transform.SetParent(m_PanelWall2CanvasParent, false);
 				myPrefab462.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 470:
-				GameObject myPrefab470B = Instantiate(m_Screen470Prefab) as GameObject;
+				GameObject myPrefab470B = Instantiate(m_Screen470Prefab);
 				myPrefab470B.transform.SetParent(m_PanelWall2CanvasParent, false);
 				myPrefab470B.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 471:
 				ApplicationController.hintScreenNo = 471;
 				
-				GameObject myPrefab471 = Instantiate(m_Screen471Prefab) as GameObject;
+				GameObject myPrefab471 = Instantiate(m_Screen471Prefab);
 				myPrefab471.transform.SetParent(m_PanelWall2CanvasParent, false);
 				myPrefab471.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 472:
-				GameObject myPrefab472 = Instantiate(m_Screen472Prefab) as GameObject;
+				GameObject myPrefab472 = Instantiate(m_Screen472Prefab);
 				myPrefab472.transform.SetParent(m_PanelWall2CanvasParent, false);
 				myPrefab472.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 480:
 				ApplicationController.hintScreenNo = 480;
-				GameObject myPrefab480 = Instantiate(m_Screen480Prefab) as GameObject;
+				GameObject myPrefab480 = Instantiate(m_Screen480Prefab);
 				myPrefab480.transform.SetParent(m_PanelWall2CanvasParent, false);
 				myPrefab480.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
@@ -187,7 +187,7 @@ public class PanelWall2 : MonoBehaviour
 				// 311.
 				GameObject.FindWithTag("AudioMixerController").SendMessage("PlayOpenShikakeSound");
 				
-				GameObject myPrefab482 = Instantiate(m_Screen482Prefab) as GameObject;
+				GameObject myPrefab482 = Instantiate(m_Screen482Prefab);
 				myPrefab482.transform.SetParent(m_PanelWall2CanvasParent, false);
 				myPrefab482.transform.localPosition = new Vector3 (0f, 0f, 0f);				
 				break;

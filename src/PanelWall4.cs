@@ -34,22 +34,22 @@ public class PanelWall4 : MonoBehaviour
 		switch(_buttonNo)
 		{
 			case 200:
-				GameObject myPrefab200 = Instantiate(m_Screen200Prefab) as GameObject;
+				GameObject myPrefab200 = Instantiate(m_Screen200Prefab);
 				myPrefab200.transform.SetParent(m_PanelWall4CanvasParent, false);
 				myPrefab200.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 210:
-				GameObject myPrefab210 = Instantiate(m_Screen210Prefab) as GameObject;
+				GameObject myPrefab210 = Instantiate(m_Screen210Prefab);
 				myPrefab210.transform.SetParent(m_PanelWall4CanvasParent, false);
 				myPrefab210.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 220:
-				GameObject myPrefab220 = Instantiate(m_Screen220Prefab) as GameObject;
+				GameObject myPrefab220 = Instantiate(m_Screen220Prefab);
 				myPrefab220.transform.SetParent(m_PanelWall4CanvasParent, false);
 				myPrefab220.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 230:
-				GameObject myPrefab230 = Instantiate(m_Screen230Prefab) as GameObject;
+				GameObject myPrefab230 = Instantiate(m_Screen230Prefab);
 				myPrefab230.transform.SetParent(m_PanelWall4CanvasParent, false);
 				myPrefab230.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
@@ -57,12 +57,12 @@ public class PanelWall4 : MonoBehaviour
 				// Only this wall 4 screen has a hint number, and it stays set until the next
 				// OnScreenButton call on any wall.
 				ApplicationController.hintScreenNo = 231;
-				GameObject myPrefab231 = Instantiate(m_Screen231Prefab) as GameObject;
+				GameObject myPrefab231 = Instantiate(m_Screen231Prefab);
 				myPrefab231.transform.SetParent(m_PanelWall4CanvasParent, false);
 				myPrefab231.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;
 			case 240:
-				GameObject myPrefab240 = Instantiate(m_Screen240Prefab) as GameObject;
+				GameObject myPrefab240 = Instantiate(m_Screen240Prefab);
 				myPrefab240.transform.SetParent(m_PanelWall4CanvasParent, false);
 				myPrefab240.transform.localPosition = new Vector3 (0f, 0f, 0f);
 				break;

@@ -33,19 +33,19 @@ public class PanelWall5 : MonoBehaviour
         {
             case 500:
                 //Prefabから新規でオブジェクトを生成
-                GameObject myObj500 = Instantiate(m_Screen500Prefab) as GameObject;
+                GameObject myObj500 = Instantiate(m_Screen500Prefab);
                 // Passing false keeps the prefab's local layout, so the screen fits the canvas
                 // parent rather than keeping its world position.
                 myObj500.transform.SetParent(m_PanelWall5CanvasParent, false);
                 myObj500.transform.localPosition = new Vector3(0f, 0f, 0f);
                 break;
             case 510:
-                GameObject myObj510 = Instantiate(m_Screen510Prefab) as GameObject;
+                GameObject myObj510 = Instantiate(m_Screen510Prefab);
                 myObj510.transform.SetParent(m_PanelWall5CanvasParent, false);
                 myObj510.transform.localPosition = new Vector3(0f, 0f, 0f);
                 break;
             case 520:
-                GameObject myObj520 = Instantiate(m_Screen520Prefab) as GameObject;
+                GameObject myObj520 = Instantiate(m_Screen520Prefab);
                 myObj520.transform.SetParent(m_PanelWall5CanvasParent, false);
                 myObj520.transform.localPosition = new Vector3(0f, 0f, 0f);
                 //ヒントを灯す

@@ -29,7 +29,7 @@ public class PanelWall6 : MonoBehaviour
         {
             case 800:
                 //Prefabから新規でオブジェクトを生成
-                GameObject myObj800 = Instantiate(m_Screen800Prefab) as GameObject;
+                GameObject myObj800 = Instantiate(m_Screen800Prefab);
                 // false keeps the prefab's local layout under the canvas parent.
                 myObj800.transform.SetParent(m_PanelWall6CanvasParent, false);
                 myObj800.transform.localPosition = new Vector3(0f, 0f, 0f);

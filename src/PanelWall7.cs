@@ -31,13 +31,13 @@ public class PanelWall7 : MonoBehaviour
         {
             case 700:
                 //Prefabから新規でオブジェクトを生成
-                GameObject myObj700 = Instantiate(m_Screen700Prefab) as GameObject;
+                GameObject myObj700 = Instantiate(m_Screen700Prefab);
                 // false keeps the prefab's local layout under the canvas parent.
                 myObj700.transform.SetParent(m_PanelWall7CanvasParent, false);
                 myObj700.transform.localPosition = new Vector3(0f, 0f, 0f);
                 break;
             case 710:
-                GameObject myObj710 = Instantiate(m_Screen710Prefab) as GameObject;
+                GameObject myObj710 = Instantiate(m_Screen710Prefab);
                 myObj710.transform.SetParent(m_PanelWall7CanvasParent, false);
                 myObj710.transform.localPosition = new Vector3(0f, 0f, 0f);
                 break;

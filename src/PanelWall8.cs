@@ -29,7 +29,7 @@ public class PanelWall8 : MonoBehaviour
         {
             case 600:
                 //Prefabから新規でオブジェクトを生成
-                GameObject myObj600 = Instantiate(m_Screen600Prefab) as GameObject;
+                GameObject myObj600 = Instantiate(m_Screen600Prefab);
                 // false keeps the prefab's local layout under the canvas parent.
                 myObj600.transform.SetParent(m_PanelWall8CanvasParent, false);
                 myObj600.transform.localPosition = new Vector3(0f, 0f, 0f);

@@ -136,7 +136,7 @@ public class UIController : MonoBehaviour
 
 	GameObject DispBoard(GameObject _prefab)
 	{
-		GameObject boardObj = Instantiate(_prefab) as GameObject;
+		GameObject boardObj = Instantiate(_prefab);
 		boardObj.transform.SetParent(m_BoardCanvas, false);
 		return boardObj;
 	}
