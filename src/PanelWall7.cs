@@ -19,7 +19,7 @@ public class PanelWall7 : MonoBehaviour
     /// </summary>
     private void OnScreenButton(int _buttonNo)
     {
-        //配下のReactTransform下のすべてのゲームオブジェクトを削除
+        //配下のRectTransform下のすべてのゲームオブジェクトを削除
         foreach (Transform child in m_PanelWall7CanvasParent.transform)
         {
             GameObject.Destroy(child.gameObject);
